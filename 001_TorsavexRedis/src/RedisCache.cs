@@ -66,9 +66,8 @@ namespace Torsavex.Redis
       try
       {
         // Stored keys carry the cacheId prefix, which is stripped here so callers get back the
-        // same keys they passed in. Replace strips every occurrence of the prefix, not only the
-        // leading one.
-        var keys = GetKeys(cache).Where(x => x.ToString().StartsWith(cacheId)).Select(x => x.ToString().Replace(cacheId, string.Empty));
+        // same keys they passed in.
+        var keys = GetKeys(cache).Where(x => x.ToString().StartsWith(cacheId)).Select(x => x.ToString().Substring(cacheId.Length));
         return keys;
       }
       catch (Exception ex)

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Runtime.CompilerServices;
 using Xceed.Document.NET;
 using Xceed.Words.NET;
 
@@ -6,6 +7,12 @@ namespace Torsavex.Export
 {
     public class PDFFile : File
     {
+        static PDFFile()
+        {
+            // A call to a static method doesn't run File's static constructor by itself.
+            RuntimeHelpers.RunClassConstructor(typeof(File).TypeHandle);
+        }
+
         /// <summary>
         /// Esta clase permite crear PDF a partir de una plantilla ".docx".
         /// </summary>

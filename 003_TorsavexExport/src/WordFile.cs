@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.CompilerServices;
 using Xceed.Document.NET;
 using Xceed.Words.NET;
 
@@ -9,6 +10,11 @@ namespace Torsavex.Export
 {
     public class WordFile : File
     {
+        static WordFile()
+        {
+            // A call to a static method doesn't run File's static constructor by itself.
+            RuntimeHelpers.RunClassConstructor(typeof(File).TypeHandle);
+        }
 
         /// <summary>
         /// Esta clase permite crear documento "docx" a partir de una plantilla en ".docx"

@@ -1,0 +1,5 @@
+namespace Torsavex.Auth.Gov.CMD;
+
+public interface IAuth
+{
+}
