@@ -130,13 +130,15 @@ namespace Torsavex.Redis
       try
       {
         var redis = ConnectionMultiplexer.Connect(RedisProvider.ConnString);
+        // The previous connection, if any, is closed once the new one is up.
+        cache?.Multiplexer.Dispose();
         cache = redis.GetDatabase();
       }
       catch (Exception ex)
       {
-        // A failed connect is only logged, so the cache field keeps its previous value, or null on
-        // first use.
+        // A failed connect is logged and reaches the caller; the cache field keeps its previous value.
         Log.OnError(ex);
+        throw;
       }
     }
 

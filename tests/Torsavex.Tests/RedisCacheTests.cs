@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using StackExchange.Redis;
 using Torsavex.Redis;
 using Xunit;
 
@@ -100,7 +101,7 @@ namespace Torsavex.Tests
     }
 
     [Fact]
-    public async Task AnUnreachableServerIsLoggedAndTheNextCallThrows()
+    public void AnUnreachableServerIsLoggedAndThrownByTheConstructor()
     {
       var stderr = Console.Error;
       var errors = new StringWriter();
@@ -108,17 +109,36 @@ namespace Torsavex.Tests
       try
       {
         new RedisProvider("127.0.0.1:1,connectTimeout=1000");
-        var cache = new RedisCache(NewCacheId());
-        var logged = errors.ToString();
-        Assert.Contains("RedisConnectionException", logged);
-
-        await Assert.ThrowsAnyAsync<Exception>(() => cache.GetAsync("key"));
-        Assert.True(errors.ToString().Length > logged.Length);
+        Assert.Throws<RedisConnectionException>(() => new RedisCache(NewCacheId()));
+        Assert.Contains("RedisConnectionException", errors.ToString());
       }
       finally
       {
         Console.SetError(stderr);
       }
+    }
+
+    [Fact]
+    public async Task AReconnectClosesThePreviousConnection()
+    {
+      new RedisProvider("127.0.0.1:1,abortConnect=false,connectTimeout=1000,asyncTimeout=1000");
+      var cache = new ConnectionProbe();
+      var first = cache.Connection;
+      new RedisProvider(Environment.GetEnvironmentVariable("TORSAVEX_REDIS"));
+
+      // The first connection has no server, so the call reconnects and is retried on the new one.
+      await cache.SetAsync("key", "value");
+
+      Assert.Equal("value", await cache.GetAsync("key"));
+      Assert.NotSame(first, cache.Connection);
+      await Assert.ThrowsAsync<ObjectDisposedException>(() => first.GetDatabase().PingAsync());
+    }
+
+    private class ConnectionProbe : RedisCache
+    {
+      public ConnectionProbe() : base(NewCacheId()) { }
+
+      public IConnectionMultiplexer Connection => cache.Multiplexer;
     }
   }
 }

@@ -98,7 +98,7 @@ public class Auth : IAuth
         var attributeManagerResponse = JsonSerializer.Deserialize<AttributeManagerResponseModel>(responseContent);
 
         string newUrl =
-            $"{url}?token={attributeManagerResponse.Token}&authenticationContextId={attributeManagerResponse.AuthenticationContextId}";
+            $"{url}?token={Uri.EscapeDataString(attributeManagerResponse.Token)}&authenticationContextId={Uri.EscapeDataString(attributeManagerResponse.AuthenticationContextId)}";
         bool allAttributes = false;
 
         List<AttributeModel> attributeList = new();

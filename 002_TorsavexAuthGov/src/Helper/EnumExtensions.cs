@@ -29,7 +29,7 @@ internal static class EnumExtensions
             return attributes[0].AuthType;
         }
 
-        return (AuthTypeEnum)value;
+        return (AuthTypeEnum)Convert.ToInt32(value);
     }
     
     internal static T? GetEnumAttribute<T>(this Enum value) where T: Attribute
