@@ -1,5 +1,5 @@
 // Stand-in for Xceed Words for .NET, which no package registry here serves. It holds only the
-// types and members that 003_TorsavexExport calls. Its licence check stays in force: it knows no
+// types and members that Torsavex.Export calls. Its licence check stays in force: it knows no
 // valid key, so DocX.Load refuses every key, and a missing one, before any template is read.
 // Since no document can be loaded, the members behind that check have empty bodies.
 using System;
