@@ -40,7 +40,7 @@ public class Auth : IAuth
             throw new Exception("Missing a valid Attributes");
         }
 
-        if ((int)authType >= 8)
+        if (authType >= AuthTypeEnum.eIDAS)
         {
             throw new Exception("Authorization type yet not implemented");
         }
