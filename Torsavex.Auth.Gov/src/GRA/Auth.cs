@@ -81,7 +81,7 @@ public class Auth : IAuth
             { "state", state }
         };
 
-        var response = await httpClient.PostAsync(url, new FormUrlEncodedContent(requestBody));;
+        var response = await httpClient.PostAsync(url, new FormUrlEncodedContent(requestBody));
         var responseContent = await response.Content.ReadAsStringAsync();
 
         if (!response.IsSuccessStatusCode)
@@ -138,7 +138,7 @@ public class Auth : IAuth
             { "id_token_hint", IdToken }
         };
 
-        var response = await httpClient.PostAsync(url, new FormUrlEncodedContent(requestBody));;
+        var response = await httpClient.PostAsync(url, new FormUrlEncodedContent(requestBody));
         var responseContent = await response.Content.ReadAsStringAsync();
 
         if (!response.IsSuccessStatusCode)
