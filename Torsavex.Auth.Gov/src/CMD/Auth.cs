@@ -103,22 +103,22 @@ public class Auth : IAuth
 
         List<AttributeModel> attributeList = new();
         
-        int Timeout = 0;
+        int attempts = 0;
 
-        while (!allAttributes && Timeout < 10)
+        while (!allAttributes && attempts < 10)
         {
-            using (var requestMessage2 = new HttpRequestMessage(HttpMethod.Get, newUrl))
+            using (var pollRequest = new HttpRequestMessage(HttpMethod.Get, newUrl))
             {
-                HttpResponseMessage response2 = await httpClient.SendAsync(requestMessage2);
+                HttpResponseMessage pollResponse = await httpClient.SendAsync(pollRequest);
 
-                var responseContent2 = await response2.Content.ReadAsStringAsync();
-                attributeList = JsonSerializer.Deserialize<List<AttributeModel>>(responseContent2);
+                var pollContent = await pollResponse.Content.ReadAsStringAsync();
+                attributeList = JsonSerializer.Deserialize<List<AttributeModel>>(pollContent);
                 allAttributes = !attributeList.Any(x => x.State == "Pending" || x.State == "NotAvailable");
 
                 if (!allAttributes)
                 {
                     await Task.Delay(1000);
-                    Timeout++;
+                    attempts++;
                 }
             }
         }
