@@ -35,7 +35,7 @@ namespace Torsavex.Export
                 {
                     // The conversion writes PDF bytes into the stream; ToArray copies them out
                     // before both usings dispose the stream and document.
-                    Xceed.Words.NET.DocX.ConvertToPdf(document, pdfDocumentStream);
+                    DocX.ConvertToPdf(document, pdfDocumentStream);
                     return pdfDocumentStream.ToArray();
                 }
             }

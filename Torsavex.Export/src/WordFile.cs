@@ -30,7 +30,7 @@ namespace Torsavex.Export
                 // Unlike the PDF version this adds no spacing after the title paragraph.
                 document.InsertParagraph(Tittle).InsertParagraphAfterSelf(Text);
 
-                using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+                using (MemoryStream stream = new MemoryStream())
                 {
                     document.SaveAs(stream);
                     return stream.ToArray();
@@ -55,7 +55,7 @@ namespace Torsavex.Export
                 // One row per tuple, so an empty list gives a table with zero rows after the
                 // title.
                 Table table = document.AddTable(list.Count, 2);
-                table.Design = Xceed.Document.NET.TableDesign.GridTable4_Accent5;
+                table.Design = TableDesign.GridTable4_Accent5;
                 table.Alignment = Alignment.center;
 
                 for (int i = 0; i < list.Count; i++)
@@ -70,7 +70,7 @@ namespace Torsavex.Export
                 //insert
                 paragraph.InsertTableAfterSelf(table);
 
-                using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+                using (MemoryStream stream = new MemoryStream())
                 {
                     document.SaveAs(stream);
                     return stream.ToArray();
@@ -88,7 +88,7 @@ namespace Torsavex.Export
         /// <returns></returns>
         public static byte[] Generate(string pathTemplate, IDictionary dic)
         {
-            using (var document = Xceed.Words.NET.DocX.Load(pathTemplate))
+            using (var document = DocX.Load(pathTemplate))
             {
 
                 // Keys are replaced in dictionary order, so a value that contains a later key's
@@ -103,7 +103,7 @@ namespace Torsavex.Export
                         document.ReplaceText(item.Key.ToString(), string.Empty);
                 }
 
-                using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+                using (MemoryStream stream = new MemoryStream())
                 {
                     document.SaveAs(stream);
                     return stream.ToArray();
@@ -121,11 +121,11 @@ namespace Torsavex.Export
         public static byte[] ExportToPDF(string pathTemplate)
         {
             // The source file is only loaded and converted; nothing is saved back to that path.
-            using (var document = Xceed.Words.NET.DocX.Load(pathTemplate))
+            using (var document = DocX.Load(pathTemplate))
             {
                 using (MemoryStream pdfDocumentStream = new MemoryStream())
                 {
-                    Xceed.Words.NET.DocX.ConvertToPdf(document, pdfDocumentStream);
+                    DocX.ConvertToPdf(document, pdfDocumentStream);
                     return pdfDocumentStream.ToArray();
                 }
             }
@@ -142,11 +142,11 @@ namespace Torsavex.Export
             // until conversion ends.
             using (MemoryStream stream = new MemoryStream(byteArrayTemplate))
             {
-                using (var document = Xceed.Words.NET.DocX.Load(stream))
+                using (var document = DocX.Load(stream))
                 {
                     using (MemoryStream pdfDocumentStream = new MemoryStream())
                     {
-                        Xceed.Words.NET.DocX.ConvertToPdf(document, pdfDocumentStream);
+                        DocX.ConvertToPdf(document, pdfDocumentStream);
                         return pdfDocumentStream.ToArray();
                     }
                 }
